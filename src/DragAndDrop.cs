@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DragAndDrop : MonoBehaviour
+{
+    public bool enteredQuiz;
+
+    public void isEnterToQuiz()
+    {
+        enteredQuiz = true;
+    }
+}
