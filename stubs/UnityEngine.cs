@@ -33,9 +33,7 @@ public class GameObject : Object
 
     public void SendMessage(string method, object value = null)
     {
-        foreach (var component in components)
-            component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                ?.Invoke(component, value == null ? null : new[] { value });
+        foreach (var component in components) component.Call(method, value == null ? null : new[] { value });
     }
 }
 
@@ -44,6 +42,9 @@ public class Component
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
     public T GetComponent<T>() => gameObject.GetComponent<T>();
+
+    internal void Call(string method, object[] args) =>
+        GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, args);
 }
 
 public class Transform : Component
@@ -55,7 +56,7 @@ public class Transform : Component
 
 public class MonoBehaviour : Component
 {
-    public void Invoke(string method, float time) => Time.due.Add((Time.now + time, () => gameObject.SendMessage(method)));
+    public void Invoke(string method, float time) => Time.due.Add((Time.now + time, () => Call(method, null)));
 }
 
 public class Animator : Component
