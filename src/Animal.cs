@@ -77,11 +77,11 @@ public class Animal : MonoBehaviour
             if (col.gameObject.GetComponent<Image>().sprite.name == food.sprite.name)
             {
                 // The grade is kept only as this sprite, and shownote reads it back.
-                ResultPannel.transform.GetChild(0).transform.GetComponent<Image>().sprite = NoteA;
+                ResultPannel.transform.GetChild(0).GetComponent<Image>().sprite = NoteA;
             }
             else
             {
-                ResultPannel.transform.GetChild(0).transform.GetComponent<Image>().sprite = NoteF;
+                ResultPannel.transform.GetChild(0).GetComponent<Image>().sprite = NoteF;
             }
 
 

@@ -78,7 +78,7 @@ public class AnimationScript : MonoBehaviour
         nextt.SetActive(true);
         // Compared by reference, so this NoteA must be the same asset Animal assigns; any other
         // sprite plays the lose sound.
-        if (ResultPannel.transform.GetChild(0).transform.GetComponent<Image>().sprite == NoteA)
+        if (ResultPannel.transform.GetChild(0).GetComponent<Image>().sprite == NoteA)
         {
             audiobackground.clip = winn;
             audiobackground.Play();
